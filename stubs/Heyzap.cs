@@ -1,0 +1,14 @@
+// Stand-in for the Heyzap SDK: it reaches no ad network.
+using UnityEngine;
+
+namespace Heyzap {
+	public class HeyzapAds {
+		public const int FLAG_NO_OPTIONS = 0;
+
+		public static void Start (string publisherId, int flags) { Debug.Log ("Heyzap started for " + publisherId); }
+	}
+
+	public class HZInterstitialAd {
+		public static void Show () { Debug.Log ("Heyzap interstitial shown"); }
+	}
+}
