@@ -1,5 +1,4 @@
-// The program's start: plays Unity's part, sending the two scripts Unity's messages in its order
-// and pressing the interstitial button twice, as the scene's UI would.
+// The program's start: it plays Unity's part.
 using FyberPlugin;
 
 public static class Program {

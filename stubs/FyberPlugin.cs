@@ -1,4 +1,4 @@
-// Stand-in for the Fyber SDK: it reaches no ad network.
+// Stand-in for the Fyber SDK.
 using System;
 using System.Collections.Generic;
 using UnityEngine;

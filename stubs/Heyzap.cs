@@ -1,4 +1,4 @@
-// Stand-in for the Heyzap SDK: it reaches no ad network.
+// Stand-in for the Heyzap SDK.
 using UnityEngine;
 
 namespace Heyzap {

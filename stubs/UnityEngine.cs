@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the two scripts call.
+// Stand-in for the Unity engine.
 using System.Reflection;
 
 namespace UnityEngine {
