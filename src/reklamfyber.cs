@@ -34,6 +34,7 @@ public class reklamfyber : MonoBehaviour {
 				// Clearing the handle after Start means each ad is shown at most once; a new one
 				// arrives only through OnAdAvailable.
 				interstitialAd = null; 
+				InterstitialRequester.Create ().Request ();
 			}
 	}
 

@@ -25,8 +25,10 @@ public class ReklamTests : IDisposable {
 
 	[Fact]
 	public void HeyzapKeepsItsObjectAndShowsAnInterstitial () {
-		HeyzapReklam heyzap = new HeyzapReklam ();
-		Assert.Equal ("Kept UnityEngine.GameObject\nHeyzap started for YOUR_HEYZAP_PUBLISHER_ID\nHeyzap interstitial shown\n", Log (() => { heyzap.SendMessage ("Awake"); heyzap.SendMessage ("Start"); }));
+		foreach (string log in new[] { "Kept UnityEngine.GameObject\nHeyzap started for YOUR_HEYZAP_PUBLISHER_ID\nHeyzap interstitial shown\n", "" }) {
+			HeyzapReklam heyzap = new HeyzapReklam ();
+			Assert.Equal (log, Log (() => { heyzap.SendMessage ("Awake"); heyzap.SendMessage ("Start"); }));
+		}
 	}
 
 	[Fact]
@@ -34,6 +36,8 @@ public class ReklamTests : IDisposable {
 		Assert.Equal ("Fyber started for YOUR_FYBER_APP_ID\nKept UnityEngine.GameObject\n", awakeLog);
 		Assert.Equal ("Fyber INTERSTITIAL shown\n", Log (fyber.Reklam2));
 		Assert.Equal ("", Log (fyber.ShowInterstitial));
+		Update ();
+		Assert.Equal ("Fyber INTERSTITIAL shown\n", Log (fyber.Reklam2));
 	}
 
 	[Fact]
