@@ -10,12 +10,10 @@ public class reklamfyber : MonoBehaviour {
 	private Ad ofw;
 
 	void Awake () {
-		string myAppID = "YOUR_FYBER_APP_ID";
-		Settings settings = Fyber.With (myAppID).Start ();
+		Fyber.With ("YOUR_FYBER_APP_ID").Start ();
 
-		InterstitialRequester requester = InterstitialRequester.Create ();
 		// Only interstitials are requested here; OnAdAvailable stores the result.
-		requester.Request ();
+		InterstitialRequester.Create ().Request ();
 
 		// Keeps this object, and its callback subscriptions, alive across scene loads.
 		DontDestroyOnLoad (gameObject);

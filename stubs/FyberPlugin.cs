@@ -6,17 +6,12 @@ using UnityEngine;
 namespace FyberPlugin {
 	public enum AdFormat { INTERSTITIAL, REWARDED_VIDEO, OFFER_WALL }
 
-	public class Settings { }
-
 	public class Fyber {
 		private string appId;
 
 		public static Fyber With (string appId) { return new Fyber { appId = appId }; }
 
-		public Settings Start () {
-			Debug.Log ("Fyber started for " + appId);
-			return new Settings ();
-		}
+		public void Start () { Debug.Log ("Fyber started for " + appId); }
 	}
 
 	public class InterstitialRequester {
